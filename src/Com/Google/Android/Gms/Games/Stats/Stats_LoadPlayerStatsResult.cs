@@ -1,0 +1,13 @@
+using Com.Google.Android.Gms.Common.Api;
+using Com.Google.Android.Gms.Games.Stats;
+
+namespace Com.Google.Android.Gms.Games.Stats
+{
+	/// <summary>
+	/// Result of loadPlayerStats, carrying the stats along with a status.
+	/// </summary>
+	public interface Stats_LoadPlayerStatsResult :Result 
+	{
+		PlayerStats getPlayerStats();
+	}
+}
