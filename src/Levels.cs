@@ -6,7 +6,7 @@ using admob;
 
 /// <summary>
 /// Level-select screen. btn and loc are parallel arrays: entry i is the button and lock overlay for
-/// level i + 1.
+/// level i + 2, as level 1 is always open.
 /// </summary>
 public class Levels : MonoBehaviour {
 
@@ -29,7 +29,7 @@ public class Levels : MonoBehaviour {
 		print("lock " + PlayerPrefs.GetInt("lockNumb"));
 
 			// Unlocks lockNumb - 1 entries. For example, lockNumb 5 enables indices 0 to 3 (levels
-			// 1 to 4). With lockNumb 0 or 1 the loop does nothing. btn and loc need at least
+			// 2 to 5). With lockNumb 0 or 1 the loop does nothing. btn and loc need at least
 			// lockNumb - 1 entries each, and every btn entry needs a Button component.
 			for(int i=0;i<PlayerPrefs.GetInt("lockNumb")-1;i++)
 			{

@@ -11,10 +11,10 @@ public class sliderscript : MonoBehaviour {
 	public wheatcutter a; 
 	public seedin b; 
 	public waterfall c; 
-	public lvl9 d; 
+	public wheatcutter d; 
 
-	public lvl9 q; 
-	public lvl9 w; 
+	public wheatcutter q; 
+	public wheatcutter w; 
 	public waterfall e; 
 	public wheatcutter f;
 	public seedin g; 

@@ -8,7 +8,7 @@ public class spritecolor : MonoBehaviour {
 
 	public bool wh; 
 	public watermachine a; 
-	public chemical b; 
+	public watermachine b; 
 	public Transform wheat;
 	public Color var = new Color32(0, 255, 75, 255);
 

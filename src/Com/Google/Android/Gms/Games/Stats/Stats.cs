@@ -12,6 +12,6 @@ namespace Com.Google.Android.Gms.Games.Stats
 		/// <summary>
 		/// The bool argument is passed straight through with the call.
 		/// </summary>
-		PendingResult<Com.Google.Android.Gms.Games.Stats.Stats_LoadPlayerStatsResultObject> loadPlayerStats(GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
+		PendingResult<Com.Google.Android.Gms.Games.Stats.Stats_LoadPlayerStatsResult> loadPlayerStats(GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
 	}
 }
