@@ -90,7 +90,7 @@ public static class Host
 	static void ShowLevels()
 	{
 		IEnumerable<int> open = levels.btn.Select((b, i) => b.GetComponent<Button>().interactable ? i + 2 : 0).Where(n => n > 0);
-		Console.WriteLine("open levels: 1 " + string.Join(" ", open));
+		Console.WriteLine("open levels: " + string.Join(" ", open.Prepend(1)));
 	}
 
 	static void ShowAds()

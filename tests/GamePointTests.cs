@@ -28,7 +28,7 @@ public class GamePointTests : EngineTest
 		Run(174.3f);
 		Assert.Equal("02:05", point.timing.text);
 		Assert.False(point.EndCanvas.enabled);
-		Run(125.7f);
+		Run(126);
 		AssertFailPanel(point);
 		Assert.Equal(0, AudioListener.volume);
 		Run(1);
