@@ -660,13 +660,14 @@ public class GamePoint : MonoBehaviour
     }
 
 	/// <summary>
-	/// Continue after failing: resumes time, hides the panel and gives extra seconds, for example
-	/// 151 shows as 02:31, 211 as 03:31 and 271 as 04:31. Levels outside 1 to 20 keep their expired
-	/// timer and fail again at once. The Ads flag is not reset, so no second ad appears.
+	/// Continue after failing: resumes time and sound, hides the panel and gives extra seconds, for
+	/// example 151 shows as 02:31, 211 as 03:31 and 271 as 04:31. Levels outside 1 to 20 keep their
+	/// expired timer and fail again at once. The Ads flag is not reset, so no second ad appears.
 	/// </summary>
 	public void reward12 ()
 	{
 		Time.timeScale = 1;
+		AudioListener.volume = 1;
 		EndCanvas.enabled = false;
 
 

@@ -180,6 +180,7 @@ public class GamePointTests : EngineTest
 		Time.timeScale = 0;
 		point.reward12();
 		Assert.False(point.EndCanvas.enabled);
+		Assert.Equal(1, AudioListener.volume);
 		Run(0);
 		Assert.Equal(shown, point.timing.text);
 		Assert.False(point.EndCanvas.enabled);
