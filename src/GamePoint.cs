@@ -370,6 +370,8 @@ public class GamePoint : MonoBehaviour
             Invoke("lastLevel", 2f);
         }
         TimerBool = false;
+		// Stops Update's countdown, so a won level cannot run out of time and fail.
+		enabled = false;
 	}
 	void trashclear()
 	{

@@ -224,10 +224,8 @@ public class sliderscript : MonoBehaviour {
 			{
 				mainSlider.value = 0.8f; 
 			}
-			else if (c.count >= 148 && c.count <= 150)
+			else if (c.count >= 148 && c.count < 150)
 			{
-				// 150 also satisfies this range, so the slider stops at 0.9 and the == 150 branch
-				// after it is never reached.
 				mainSlider.value = 0.9f; 
 			}
 			else if (c.count == 150)
@@ -237,8 +235,7 @@ public class sliderscript : MonoBehaviour {
 		}
 		else if (PlayerPrefs.GetInt ("LevelNumber") == 7)
 		{
-			// Levels 7 and 16 step roughly every 36 grains up to 330. As with 150, a count of 330
-			// matches the 0.9 range first.
+			// Levels 7 and 16 step roughly every 36 grains up to 330.
 			Debug.Log (e.count);
 			if (e.count == 0)
 			{
@@ -276,7 +273,7 @@ public class sliderscript : MonoBehaviour {
 			{
 				mainSlider.value = 0.8f; 
 			}
-			else if (e.count >= 280 && e.count <= 330)
+			else if (e.count >= 280 && e.count < 330)
 			{
 				mainSlider.value = 0.9f; 
 			}
@@ -527,7 +524,7 @@ public class sliderscript : MonoBehaviour {
 			{
 				mainSlider.value = 0.8f; 
 			}
-			else if (j.count >= 280 && j.count <= 330)
+			else if (j.count >= 280 && j.count < 330)
 			{
 				mainSlider.value = 0.9f; 
 			}

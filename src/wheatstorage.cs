@@ -10,6 +10,7 @@ public class wheatstorage : MonoBehaviour {
 	public GameObject truck1;
 	public GameObject truck2;
 	public GamePoint a;
+	bool winQueued;
 
 	// Use this for initialization
 	void Start () {
@@ -24,8 +25,10 @@ public class wheatstorage : MonoBehaviour {
 			truck2.SetActive (true);
 			cam.SetActive (true);
 			rccam1.SetActive (false);
-			// Each player entry schedules another win call.
-			Invoke ("win", 6);
+			// Only the first player entry schedules the win call.
+			if (winQueued == false)
+				Invoke ("win", 6);
+			winQueued = true;
 		}
 	}
 
