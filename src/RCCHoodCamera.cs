@@ -5,9 +5,6 @@ using UnityEngine;
 /// </summary>
 public class RCCHoodCamera : MonoBehaviour {
 
-    public RCCHoodCamera() {
-    }
-
     /// <summary>
     /// Start and Update are empty, so this component adds no behaviour.
     /// </summary>

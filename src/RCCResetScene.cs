@@ -7,9 +7,6 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class RCCResetScene : MonoBehaviour {
 
-    public RCCResetScene() {
-    }
-
     /// <summary>
     /// Reloads by build index, so the active scene must be in the build list. GetKeyUp fires once,
     /// on release.

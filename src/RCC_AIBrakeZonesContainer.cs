@@ -9,9 +9,6 @@ public class RCC_AIBrakeZonesContainer : MonoBehaviour {
 
     public List<Transform> brakeZones = new List<Transform>();
 
-    public RCC_AIBrakeZonesContainer() {
-    }
-
     /// <summary>
     /// Every brakeZones entry must be non-null and have a BoxCollider, or drawing throws.
     /// </summary>
