@@ -494,8 +494,7 @@ public class GamePoint : MonoBehaviour
 				animals.SetActive (false);
 				lvl5cam.SetActive (true);
 				dummmyman.SetActive (false);
-				Rigidbody rigidbody = trukkk.GetComponent<Rigidbody> ();
-				rigidbody.constraints = RigidbodyConstraints.FreezePosition;
+				trukkk.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePosition;
 			} else if (other.gameObject.tag == "animal1") {
 				Debug.Log("animal");
 
@@ -512,8 +511,7 @@ public class GamePoint : MonoBehaviour
 				Invoke ("EndCanWin", 5f);
 				rccanvas.SetActive (false);
 				dummmyman.SetActive (false);
-				Rigidbody rigidbody = trukkk.GetComponent<Rigidbody> ();
-				rigidbody.constraints = RigidbodyConstraints.FreezePosition;
+				trukkk.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePosition;
 
 			} else if (other.gameObject.tag == "animal22") {
 				Debug.Log("animal");
@@ -532,8 +530,7 @@ public class GamePoint : MonoBehaviour
 				Invoke ("EndCanWin", 5f);
 				rccanvas.SetActive (false);
 				dummmyman.SetActive (false);
-				Rigidbody rigidbody = trukkk.GetComponent<Rigidbody> ();
-				rigidbody.constraints = RigidbodyConstraints.FreezePosition;
+				trukkk.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePosition;
 			} else if (other.gameObject.tag == "stack") {
 
 
@@ -549,8 +546,7 @@ public class GamePoint : MonoBehaviour
 				lvl8cam.SetActive (true);
 				lvl17cam.SetActive (true);
 				dummmyman.SetActive (false);
-				Rigidbody rigidbody = trukkk.GetComponent<Rigidbody> ();
-				rigidbody.constraints = RigidbodyConstraints.FreezePosition;
+				trukkk.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePosition;
 			} else if (other.gameObject.tag == "lvl9cube") {
 			
 				// Disabling this object stops its own triggers and Update; control passes to the
@@ -579,8 +575,7 @@ public class GamePoint : MonoBehaviour
 				lvl19pile.SetActive (false);
 				rccanvas.SetActive (false);
 				dummmyman.SetActive (false);
-				Rigidbody rigidbody = trukkk.GetComponent<Rigidbody> ();
-				rigidbody.constraints = RigidbodyConstraints.FreezePosition;
+				trukkk.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePosition;
 			}
 
 

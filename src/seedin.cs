@@ -44,10 +44,9 @@ public class seedin : MonoBehaviour {
 			cube.SetActive (true); 
 			intruction9.SetActive (true);
 			btn.SetActive (false);
-			Rigidbody f = truck.GetComponent<Rigidbody>(); 
 			// Holds the truck still for one second; unfreez then clears every constraint, not only
 			// these two.
-			f.constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ; 
+			truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ;
 			// The method name is looked up as a string, so renaming unfreez breaks this call
 			// without any compile error.
 			Invoke ("unfreez", 1f);
@@ -58,8 +57,7 @@ public class seedin : MonoBehaviour {
 
 	void unfreez()
 	{
-		Rigidbody f = truck.GetComponent<Rigidbody>(); 
-		f.constraints = RigidbodyConstraints.None; 
+		truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 	}
 	public void ins()
 	{

@@ -49,10 +49,9 @@ public class waterfall : MonoBehaviour {
 				cube.SetActive (true); 
 				intruction9.SetActive (true);
 				btn.SetActive (false);
-				Rigidbody f = truck.GetComponent<Rigidbody>(); 
 				// This freeze is released one second later by unfreez, which clears all
 				// constraints.
-				f.constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ; 
+				truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ;
 				Invoke ("unfreez", 1f);
 				lvl61.SetActive (false);
 				lvl62.SetActive (true);
@@ -66,8 +65,7 @@ public class waterfall : MonoBehaviour {
 				cube.SetActive (true); 
 				intruction9.SetActive (true);
 				btn.SetActive (false);
-				Rigidbody f = truck.GetComponent<Rigidbody>(); 
-				f.constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ; 
+				truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ;
 				Invoke ("unfreez", 1f);
 				lvl71.SetActive (false);
 				lvl72.SetActive (true);
@@ -81,8 +79,7 @@ public class waterfall : MonoBehaviour {
 				cube.SetActive (true); 
 				intruction9.SetActive (true);
 				btn.SetActive (false);
-				Rigidbody f = truck.GetComponent<Rigidbody>(); 
-				f.constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ; 
+				truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ;
 				Invoke ("unfreez", 1f);
 				lvl61.SetActive (false);
 				lvl62.SetActive (true);
@@ -96,8 +93,7 @@ public class waterfall : MonoBehaviour {
 				cube.SetActive (true); 
 				intruction9.SetActive (true);
 				btn.SetActive (false);
-				Rigidbody f = truck.GetComponent<Rigidbody>(); 
-				f.constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ; 
+				truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ;
 				Invoke ("unfreez", 1f);
 				lvl71.SetActive (false);
 				lvl72.SetActive (true);
@@ -107,8 +103,7 @@ public class waterfall : MonoBehaviour {
 
 	void unfreez()
 	{
-		Rigidbody f = truck.GetComponent<Rigidbody>(); 
-		f.constraints = RigidbodyConstraints.None; 
+		truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 	}
 	void Update () {
 	

@@ -54,8 +54,7 @@ public class wheatcutter : MonoBehaviour {
 			cube.SetActive (true); 
 			intruction9.SetActive (true);
 			btn.SetActive (false);
-			Rigidbody f = truck.GetComponent<Rigidbody>(); 
-			f.constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ; 
+			truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ;
 			Invoke ("unfreez", 1f);
 			hall1.SetActive (false);
 			hall2.SetActive (true);
@@ -64,8 +63,7 @@ public class wheatcutter : MonoBehaviour {
 
 	void unfreez()
 	{
-		Rigidbody f = truck.GetComponent<Rigidbody>(); 
-		f.constraints = RigidbodyConstraints.None; 
+		truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 	}
 
 	public void ins()

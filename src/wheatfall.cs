@@ -21,8 +21,7 @@ public class wheatfall : MonoBehaviour {
 			wheatfalling.SetActive (true);
 			wheat.SetActive (true);
 			wheat.GetComponent<Animator> ().enabled = true;
-			Rigidbody f = truck.GetComponent<Rigidbody>(); 
-			f.constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ; 
+			truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation|RigidbodyConstraints.FreezePositionZ;
 			// After three seconds leave releases the truck and disables this trigger, so the
 			// effect plays once.
 			Invoke ("leave", 3);
@@ -31,8 +30,7 @@ public class wheatfall : MonoBehaviour {
 	
 	void leave()
 	{
-		Rigidbody f = truck.GetComponent<Rigidbody>(); 
-		f.constraints = RigidbodyConstraints.None; 
+		truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 		wheatfalling.SetActive (false);
 		gameObject.SetActive (false);
 	}
