@@ -31,11 +31,11 @@ public class seedin : MonoBehaviour {
 		{
 			count++;
 			Debug.Log(count);
-			win3 ();
+			checkWin ();
 		}
 	}
 
-	void win3()
+	void checkWin()
 	{
 		// Checked only for exactly 85, so the end sequence runs once, on the 85th grain.
 		if (count == 85) 

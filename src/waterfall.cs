@@ -32,11 +32,11 @@ public class waterfall : MonoBehaviour {
 		{
 			count++;
 			Debug.Log (count);
-			win3();
+			checkWin();
 		}
 	}
 
-	void win3()
+	void checkWin()
 	{
 		// Levels 6 and 15 need 150 grains and swap lvl61 for lvl62. Levels 7 and 16 need 330 and
 		// swap lvl71 for lvl72. Any other level never ends the stage here.

@@ -40,11 +40,11 @@ public class wheatcutter : MonoBehaviour {
 			Debug.Log (count);
 			// Checked only on exit. A zone that starts empty never triggers until something enters
 			// and leaves.
-			win3 ();
+			checkWin ();
 		}
 	}
 
-	void win3()
+	void checkWin()
 	{
 		// Each later return to 0, after grains re-enter and leave again, replays the whole end
 		// sequence.
