@@ -21,7 +21,7 @@ public class GamePoint : MonoBehaviour
 	float timer;
 	int minutes;
 	int seconds;
-	bool shaomao;
+	bool rendererHidden;
 	bool TimerBool;
 	float timeincr;
 	public GameObject tryBtn;
@@ -33,7 +33,7 @@ public class GamePoint : MonoBehaviour
 	/// Set after the first interstitial attempt so a repeated EndCan or WinCan call in the same
 	/// scene shows no second ad.
 	/// </summary>
-	bool Ads;
+	bool adTried;
 
 	public GameObject trally;
 	public GameObject harvestor;
@@ -80,7 +80,7 @@ public class GamePoint : MonoBehaviour
 		// reward12.
 		timer = 300;
 		badMoveTxt.SetActive (false);
-		Ads = false;
+		adTried = false;
 	}
 
 	void canvason ()
@@ -104,7 +104,7 @@ public class GamePoint : MonoBehaviour
 		// 1 to 20. With any other LevelNumber the timer runs negative and no fail screen opens.
 		if (PlayerPrefs.GetInt("LevelNumber") == 1) {
 
-			// EndCan runs every frame once the timer reaches zero; the Ads flag keeps the ad from
+			// EndCan runs every frame once the timer reaches zero; adTried keeps the ad from
 			// repeating, but the panel is re-enabled each frame until reward12 resets the timer.
 			if (timer <= 0) {
 				EndCan ();
@@ -278,7 +278,7 @@ public class GamePoint : MonoBehaviour
 		imageComplete.SetActive (false);
 		AudioListener.volume = 0;
 		// ADSUNLOCK other than 0 skips ads entirely.
-		if (PlayerPrefs.GetInt("ADSUNLOCK") == 0 && Ads == false) {
+		if (PlayerPrefs.GetInt("ADSUNLOCK") == 0 && adTried == false) {
 
 			if (HZInterstitialAd.IsAvailable())
 			{
@@ -298,7 +298,7 @@ public class GamePoint : MonoBehaviour
 						Admob.Instance().loadInterstitial();
 					}
 				}
-			Ads = true;
+			adTried = true;
 		}
 
 	}
@@ -319,7 +319,7 @@ public class GamePoint : MonoBehaviour
         imageComplete.SetActive(true);
 
         AudioListener.volume = 0;
-        if (PlayerPrefs.GetInt("ADSUNLOCK") == 0 && Ads == false)
+        if (PlayerPrefs.GetInt("ADSUNLOCK") == 0 && adTried == false)
         {
 
             if (Advertisement.IsReady())
@@ -341,7 +341,7 @@ public class GamePoint : MonoBehaviour
 
 
             }
-            Ads = true;
+            adTried = true;
         }
 
 
@@ -358,7 +358,7 @@ public class GamePoint : MonoBehaviour
         if (PlayerPrefs.GetInt("LevelNumber") < 20)
         {
                         
-            PlayerPrefs.SetInt("LevelNumber", ((PlayerPrefs.GetInt("LevelNumber")) + 1));
+            PlayerPrefs.SetInt("LevelNumber", PlayerPrefs.GetInt("LevelNumber") + 1);
             WinCan();
 
 			}
@@ -385,12 +385,12 @@ public class GamePoint : MonoBehaviour
 	void showGogo ()
 	{
 
-			if (shaomao == false) {
+			if (rendererHidden == false) {
 				rendering.enabled = false;
-				shaomao = true;
+				rendererHidden = true;
 			} else {
 				rendering.enabled = true;
-				shaomao = false;
+				rendererHidden = false;
 			}
 
 	}
@@ -408,7 +408,7 @@ public class GamePoint : MonoBehaviour
 	}
 	public void hartub12()
 	{
-		part11.gameObject.SetActive (false);
+		part11.SetActive (false);
 		part1.SetActive (true);
 		attchbtn.SetActive (false);
 
@@ -417,7 +417,7 @@ public class GamePoint : MonoBehaviour
 
 	public void trally12()
 	{
-		part22.gameObject.SetActive (false);
+		part22.SetActive (false);
 		part2.SetActive (true);
 
 	}
@@ -659,7 +659,7 @@ public class GamePoint : MonoBehaviour
 	/// <summary>
 	/// Continue after failing: resumes time and sound, hides the panel and gives extra seconds, for
 	/// example 151 shows as 02:31, 211 as 03:31 and 271 as 04:31. Levels outside 1 to 20 keep their
-	/// expired timer and fail again at once. The Ads flag is not reset, so no second ad appears.
+	/// expired timer and fail again at once. adTried is not reset, so no second ad appears.
 	/// </summary>
 	public void reward12 ()
 	{
