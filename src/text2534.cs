@@ -9,7 +9,7 @@ public class text2534 : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		goldText = PlayerPrefs.GetString ("GoldAmount").ToString();
+		goldText = PlayerPrefs.GetString ("GoldAmount");
 		GetComponent<TextMesh>().text = goldText;
 	}
 	

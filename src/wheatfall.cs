@@ -16,7 +16,7 @@ public class wheatfall : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other)
 	{
-		if (other.gameObject.tag == ("Player"))
+		if (other.gameObject.tag == "Player")
 		{
 			wheatfalling.SetActive (true);
 			wheat.SetActive (true);
@@ -40,7 +40,7 @@ public class wheatfall : MonoBehaviour {
 	/// </summary>
 	void OnTriggerExit(Collider other)
 	{
-		if (other.gameObject.tag == ("Player"))
+		if (other.gameObject.tag == "Player")
 		{
 			wheatfalling.SetActive (false);
 			wheat.GetComponent<Animator> ().enabled = false;
