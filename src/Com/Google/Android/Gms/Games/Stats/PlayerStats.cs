@@ -1,5 +1,3 @@
-using UnityEngine;
-
 namespace Com.Google.Android.Gms.Games.Stats
 {
 	/// <summary>

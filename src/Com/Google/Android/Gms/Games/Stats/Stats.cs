@@ -1,6 +1,4 @@
 using Com.Google.Android.Gms.Common.Api;
-using UnityEngine;
-using Com.Google.Android.Gms.Games.Stats;
 
 namespace Com.Google.Android.Gms.Games.Stats
 {
@@ -10,8 +8,8 @@ namespace Com.Google.Android.Gms.Games.Stats
 	public interface Stats 
 	{
 		/// <summary>
-		/// The bool argument is passed straight through with the call.
+		/// forceReload is passed straight through with the call.
 		/// </summary>
-		PendingResult<Com.Google.Android.Gms.Games.Stats.Stats_LoadPlayerStatsResult> loadPlayerStats(GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
+		PendingResult<Stats_LoadPlayerStatsResult> loadPlayerStats(GoogleApiClient apiClient, bool forceReload);
 	}
 }

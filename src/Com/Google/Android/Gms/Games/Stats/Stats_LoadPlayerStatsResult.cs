@@ -1,5 +1,4 @@
 using Com.Google.Android.Gms.Common.Api;
-using Com.Google.Android.Gms.Games.Stats;
 
 namespace Com.Google.Android.Gms.Games.Stats
 {
