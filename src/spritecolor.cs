@@ -29,7 +29,7 @@ public class spritecolor : MonoBehaviour {
 					GetComponent<SpriteRenderer>().color = var;
 					// Raises the wheat by 0.75 on y. Any earlier offset from wheatcuting adds to
 					// this.
-					wheat.transform.position = new Vector3(wheat.position.x, wheat.position.y + 0.75f, wheat.position.z);
+					wheat.position = new Vector3(wheat.position.x, wheat.position.y + 0.75f, wheat.position.z);
 					wh = true;
 				}
 			}
@@ -38,7 +38,7 @@ public class spritecolor : MonoBehaviour {
 				if (other.gameObject.tag == "Player")
 				{
 					GetComponent<SpriteRenderer>().color = var;
-					wheat.transform.position = new Vector3(wheat.position.x, wheat.position.y + 0.75f, wheat.position.z);
+					wheat.position = new Vector3(wheat.position.x, wheat.position.y + 0.75f, wheat.position.z);
 					wh = true;
 				}
 			}

@@ -34,7 +34,7 @@ public class wheatcuting : MonoBehaviour {
 					Invoke("particleoff", 3f);
 					// Lowers the wheat by 2.5 on y. The particle effect is switched off three
 					// seconds later.
-					wheat.transform.position = new Vector3(wheat.position.x, wheat.position.y - 2.5f, wheat.position.z);
+					wheat.position = new Vector3(wheat.position.x, wheat.position.y - 2.5f, wheat.position.z);
 					Debug.Log(a.blade);
 					wh = true;
 				}
@@ -45,7 +45,7 @@ public class wheatcuting : MonoBehaviour {
 				{
 					particle.SetActive(true);
 					Invoke("particleoff", 3f);
-					wheat.transform.position = new Vector3(wheat.position.x, wheat.position.y - 2.5f, wheat.position.z);
+					wheat.position = new Vector3(wheat.position.x, wheat.position.y - 2.5f, wheat.position.z);
 					Debug.Log(a.blade);
 					wh = true;
 				}
@@ -63,7 +63,7 @@ public class wheatcuting : MonoBehaviour {
 			{
 				if (other.gameObject.tag == "Player")
 				{
-					wheat.transform.position = new Vector3(wheat.position.x, wheat.position.y + 0.5f, wheat.position.z);
+					wheat.position = new Vector3(wheat.position.x, wheat.position.y + 0.5f, wheat.position.z);
 					Debug.Log(a.blade);
 					wh = true;
 				}
