@@ -17,7 +17,7 @@ public class RCC_AIBrakeZonesContainer : MonoBehaviour {
         for (int i = 0; i < brakeZones.Count; i++) {
             // Per-zone matrix, so the cube at zero matches the zone's position, rotation and
             // scale.
-            Gizmos.matrix = brakeZones[i].transform.localToWorldMatrix;
+            Gizmos.matrix = brakeZones[i].localToWorldMatrix;
             // Translucent red, alpha 0.25.
             Gizmos.color = new Color(1f, 0f, 0f, .25f);
             Vector3 gizmoSize = brakeZones[i].GetComponent<BoxCollider>().size;
